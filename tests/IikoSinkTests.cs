@@ -1,0 +1,53 @@
+using System;
+using System.Globalization;
+using System.IO;
+using Serilog;
+using Xunit;
+
+namespace Plugin.Extension.Tests
+{
+    public class IikoSinkTests
+    {
+        // What the stand-in host log printed, its lines each ended by "|".
+        private static string HostLog(IFormatProvider provider, Action<ILogger> write)
+        {
+            var output = new StringWriter();
+            var console = Console.Out;
+            Console.SetOut(output);
+            write(new LoggerConfiguration().MinimumLevel.Verbose().WriteTo.IikoSink(provider).CreateLogger());
+            Console.SetOut(console);
+            return output.ToString().Replace(Environment.NewLine, "|");
+        }
+
+        [Fact]
+        public void EachLevelReachesTheHostLogByItsRule()
+        {
+            var log = HostLog(null, logger =>
+            {
+                logger.Information("paid");
+                logger.Warning(new Exception("x"), "low paper");
+                logger.Fatal(new Exception("x"), "down");
+                logger.Error(new InvalidOperationException("offline"), "print failed");
+                logger.Error("no printer");
+            });
+
+            Assert.Equal("INFO paid|WARN low paper|WARN down|" +
+                "ERROR print failed System.InvalidOperationException: offline|ERROR no printer|", log);
+        }
+
+        [Fact]
+        public void MessageIsRenderedWithTheProviderGiven()
+        {
+            Action<ILogger> write = logger => logger.Information("{Sum}", 1.5m);
+
+            Assert.Equal("INFO 1,5|", HostLog(new CultureInfo("de-DE"), write));
+            Assert.Equal("INFO 1.5|", HostLog(CultureInfo.InvariantCulture, write));
+        }
+
+        [Fact]
+        public void ConstantsCanBeRead()
+        {
+            Assert.Equal("IxtanoPlugin", Consts.PluginName);
+        }
+    }
+}
