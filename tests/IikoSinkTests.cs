@@ -36,12 +36,18 @@ namespace Plugin.Extension.Tests
         }
 
         [Fact]
-        public void MessageIsRenderedWithTheProviderGiven()
+        public void MessageIsRenderedWithTheProviderGivenElseTheCurrentCulture()
         {
             Action<ILogger> write = logger => logger.Information("{Sum}", 1.5m);
 
             Assert.Equal("INFO 1,5|", HostLog(new CultureInfo("de-DE"), write));
             Assert.Equal("INFO 1.5|", HostLog(CultureInfo.InvariantCulture, write));
+
+            var culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("fr-FR");
+            var log = HostLog(null, write);
+            CultureInfo.CurrentCulture = culture;
+            Assert.Equal("INFO 1,5|", log);
         }
 
         [Fact]
