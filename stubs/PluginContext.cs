@@ -3,39 +3,31 @@ using System;
 
 namespace Resto.Front.Api
 {
-    public interface ILog
-    {
-        void Info(string message);
-        void Warn(string message);
-        void Error(string message);
-        void Error(string message, Exception exception);
-    }
-
     public static class PluginContext
     {
-        public static ILog Log { get; } = new ConsoleLog();
+        public static ConsoleLog Log { get; } = new ConsoleLog();
+    }
 
-        private class ConsoleLog : ILog
+    public class ConsoleLog
+    {
+        public void Info(string message)
         {
-            public void Info(string message)
-            {
-                Console.WriteLine("INFO " + message);
-            }
+            Console.WriteLine("INFO " + message);
+        }
 
-            public void Warn(string message)
-            {
-                Console.WriteLine("WARN " + message);
-            }
+        public void Warn(string message)
+        {
+            Console.WriteLine("WARN " + message);
+        }
 
-            public void Error(string message)
-            {
-                Console.WriteLine("ERROR " + message);
-            }
+        public void Error(string message)
+        {
+            Console.WriteLine("ERROR " + message);
+        }
 
-            public void Error(string message, Exception exception)
-            {
-                Console.WriteLine("ERROR " + message + " " + exception);
-            }
+        public void Error(string message, Exception exception)
+        {
+            Console.WriteLine("ERROR " + message + " " + exception);
         }
     }
 }

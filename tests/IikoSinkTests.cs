@@ -8,7 +8,6 @@ namespace Plugin.Extension.Tests
 {
     public class IikoSinkTests
     {
-        // What the stand-in host log printed, its lines each ended by "|".
         private static string HostLog(IFormatProvider provider, Action<ILogger> write)
         {
             var output = new StringWriter();
@@ -24,15 +23,14 @@ namespace Plugin.Extension.Tests
         {
             var log = HostLog(null, logger =>
             {
-                logger.Information("paid");
-                logger.Warning(new Exception("x"), "low paper");
-                logger.Fatal(new Exception("x"), "down");
-                logger.Error(new InvalidOperationException("offline"), "print failed");
-                logger.Error("no printer");
+                logger.Information("a");
+                logger.Warning(new Exception("x"), "b");
+                logger.Fatal(new Exception("x"), "c");
+                logger.Error(new InvalidOperationException("x"), "d");
+                logger.Error("e");
             });
 
-            Assert.Equal("INFO paid|WARN low paper|WARN down|" +
-                "ERROR print failed System.InvalidOperationException: offline|ERROR no printer|", log);
+            Assert.Equal("INFO a|WARN b|WARN c|ERROR d System.InvalidOperationException: x|ERROR e|", log);
         }
 
         [Fact]
